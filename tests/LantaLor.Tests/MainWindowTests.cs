@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The windows share one X display and Mono's WinForms state: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LantaLor.Tests
+{
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string oldDirectory = Directory.GetCurrentDirectory();
+        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+        public MainWindowTests()
+        {
+            // MainWindow keeps its values in ControlContent.xml in the working directory.
+            Directory.SetCurrentDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                form.Dispose();
+            }
+            Directory.SetCurrentDirectory(oldDirectory);
+            Directory.Delete(dir, true);
+        }
+
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        internal static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        [Fact]
+        public void NumericBoxKeepsDigitsAndClosingKeepsValuesForTheNextStart()
+        {
+            MainWindow first = new MainWindow();
+            first.Show();
+            Field<TextBox>(first, "TextBoxXRes").Text = "8a0-0 ";
+            Field<CheckBox>(first, "checkBoxDIR_GPIOC").Checked = true;
+            Field<TextBox>(first, "textBoxComment").Text = "kept";
+            Assert.Equal("800", Field<TextBox>(first, "TextBoxXRes").Text);
+            first.Close();
+
+            Assert.True(File.Exists("ControlContent.xml"));
+            MainWindow second = new MainWindow();
+            Assert.Equal("800", Field<TextBox>(second, "TextBoxXRes").Text);
+            Assert.True(Field<CheckBox>(second, "checkBoxDIR_GPIOC").Checked);
+            Assert.Equal("kept", Field<TextBox>(second, "textBoxComment").Text);
+            Assert.EndsWith(" v1.5.0.0", second.Text);
+        }
+
+        [Fact]
+        public void AboutMenuShowsTheVersionString()
+        {
+            MainWindow main = new MainWindow();
+            Call(main, "submenuAbout_Click", main, EventArgs.Empty);
+
+            AboutWindow about = Application.OpenForms.OfType<AboutWindow>().Single();
+            Assert.Contains(about.Controls.Cast<Control>(), c => c.Text.Contains("v1.5.0.0"));
+        }
+
+        [Fact]
+        public void HelpMenuOpensTheHelpWindow()
+        {
+            MainWindow main = new MainWindow();
+            Call(main, "submenuHelp_Click", main, EventArgs.Empty);
+
+            Assert.True(Application.OpenForms.OfType<HelpWindow>().Single().Visible);
+        }
+    }
+}
