@@ -28,7 +28,7 @@ namespace LantaLor
 		public EepromGenerator()
 		{
 			// The BindingSource is created before InitializeComponent and bound only after the
-			// table exists, so the grid shows the table's columns.
+			// table's columns exist, so the grid shows the table's columns.
 			bs = new BindingSource();
 
 			//
@@ -43,7 +43,6 @@ namespace LantaLor
 			// The table is unnamed here, so DataMember is set to the table's default name.
 			bs.DataMember = myXMLSourcesTable.TableName;
 			
-			dataGridViewTable.DataSource = bs;
 			dataGridViewTable.MultiSelect = false;
 			dataGridViewTable.SelectionMode = DataGridViewSelectionMode.CellSelect;
 
@@ -76,6 +75,11 @@ namespace LantaLor
 			// Add the Column to the DataColumnCollection.
 			myXMLSourcesTable.Columns.Add(myColumn);
 			#endregion
+
+			// Mono binds a grid anew, and makes its columns anew, when the grid's window is created,
+			// which would drop the column settings below; so the window is created first.
+			IntPtr gridHandle = dataGridViewTable.Handle;
+			dataGridViewTable.DataSource = bs;
 
 			// Setting Column ID in the first column during until the table increases
 			myXMLSourcesTable.TableNewRow += new DataTableNewRowEventHandler (CheckRowID);
@@ -110,6 +114,10 @@ namespace LantaLor
 			
 			// The context menu appears only when clicking the path column.
 			dataGridViewTable.Columns["Path to xml-file"].ContextMenuStrip = menu;
+			// Mono shows only the grid's own context menu, so the grid holds it too and opens it
+			// over the cells of the path column alone.
+			dataGridViewTable.ContextMenuStrip = menu;
+			menu.Opening += new CancelEventHandler (menu_Opening);
 
 		}
 
@@ -221,6 +229,14 @@ namespace LantaLor
 
 			dataGridViewTable.Refresh();
 
+		}
+
+		// keeps the menu to the cells of the path column
+		private void menu_Opening (Object sender, CancelEventArgs e) 
+		{
+			Point pointer = dataGridViewTable.PointToClient(Cursor.Position);
+			DataGridView.HitTestInfo hit = dataGridViewTable.HitTest(pointer.X, pointer.Y);
+			e.Cancel = hit.Type != DataGridViewHitTestType.Cell || hit.ColumnIndex != dataGridViewTable.Columns["Path to xml-file"].Index;
 		}
 
 		// get the mouse position
@@ -383,6 +399,7 @@ namespace LantaLor
 			// dataGridViewTable
 			// 
 			this.dataGridViewTable.AllowDrop = true;
+			this.dataGridViewTable.AllowUserToAddRows = false;
 			this.dataGridViewTable.AllowUserToDeleteRows = false;
 			this.dataGridViewTable.AllowUserToResizeColumns = false;
 			this.dataGridViewTable.AllowUserToResizeRows = false;

@@ -10,6 +10,25 @@ using Xunit;
 
 namespace LantaLor.Tests
 {
+    // The windows' controls and handlers are private: the tests reach them as the events do.
+    internal static class Private
+    {
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        internal static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
+        }
+
+        internal static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(owner, args);
+        }
+    }
+
     public class MainWindowTests : IDisposable
     {
         private readonly string oldDirectory = Directory.GetCurrentDirectory();
@@ -31,32 +50,22 @@ namespace LantaLor.Tests
             Directory.Delete(dir, true);
         }
 
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        internal static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         [Fact]
         public void NumericBoxKeepsDigitsAndClosingKeepsValuesForTheNextStart()
         {
             MainWindow first = new MainWindow();
             first.Show();
-            Field<TextBox>(first, "TextBoxXRes").Text = "8a0-0 ";
-            Field<CheckBox>(first, "checkBoxDIR_GPIOC").Checked = true;
-            Field<TextBox>(first, "textBoxComment").Text = "kept";
-            Assert.Equal("800", Field<TextBox>(first, "TextBoxXRes").Text);
+            Private.Field<TextBox>(first, "TextBoxXRes").Text = "8a0-0 ";
+            Private.Field<CheckBox>(first, "checkBoxDIR_GPIOC").Checked = true;
+            Private.Field<TextBox>(first, "textBoxComment").Text = "kept";
+            Assert.Equal("800", Private.Field<TextBox>(first, "TextBoxXRes").Text);
             first.Close();
 
             Assert.True(File.Exists("ControlContent.xml"));
             MainWindow second = new MainWindow();
-            Assert.Equal("800", Field<TextBox>(second, "TextBoxXRes").Text);
-            Assert.True(Field<CheckBox>(second, "checkBoxDIR_GPIOC").Checked);
-            Assert.Equal("kept", Field<TextBox>(second, "textBoxComment").Text);
+            Assert.Equal("800", Private.Field<TextBox>(second, "TextBoxXRes").Text);
+            Assert.True(Private.Field<CheckBox>(second, "checkBoxDIR_GPIOC").Checked);
+            Assert.Equal("kept", Private.Field<TextBox>(second, "textBoxComment").Text);
             Assert.EndsWith(" v1.5.0.0", second.Text);
         }
 
@@ -64,7 +73,7 @@ namespace LantaLor.Tests
         public void AboutMenuShowsTheVersionString()
         {
             MainWindow main = new MainWindow();
-            Call(main, "submenuAbout_Click", main, EventArgs.Empty);
+            Private.Call(main, "submenuAbout_Click", main, EventArgs.Empty);
 
             AboutWindow about = Application.OpenForms.OfType<AboutWindow>().Single();
             Assert.Contains(about.Controls.Cast<Control>(), c => c.Text.Contains("v1.5.0.0"));
@@ -74,7 +83,7 @@ namespace LantaLor.Tests
         public void HelpMenuOpensTheHelpWindow()
         {
             MainWindow main = new MainWindow();
-            Call(main, "submenuHelp_Click", main, EventArgs.Empty);
+            Private.Call(main, "submenuHelp_Click", main, EventArgs.Empty);
 
             Assert.True(Application.OpenForms.OfType<HelpWindow>().Single().Visible);
         }
