@@ -68,7 +68,7 @@ namespace LantaLor
 			this.labelProgramName.Name = "labelProgramName";
 			this.labelProgramName.Size = new System.Drawing.Size(300, 20);
 			this.labelProgramName.TabIndex = 0;
-			this.labelProgramName.Text = "TELVARA Settings.bin Generator";
+			this.labelProgramName.Text = "Settings.bin Generator";
 			this.labelProgramName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// labelVersion

@@ -72,11 +72,11 @@ namespace LantaLor
 				"hardware config flags (silent mode, update media, LCD console output, console lock).\r\n" +
 				"Numeric boxes keep digits only.\r\n\r\n" +
 				"Load Config / Save Config read and write all values as an xml-file.\r\n\r\n" +
-				"Generate Settings.bin (Generators > Generate TELVARA Settingsblock) writes the full " +
+				"Generate Settings.bin (or the Generators menu's first entry) writes the full " +
 				"44-byte settings block: display settings, GPIO direction, GPIO state and hardware flags.\r\n\r\n" +
-				"Generators > Generate Only Display Settingsblock writes the 32-byte block of the display " +
+				"The Generators menu's second entry writes the 32-byte block of the display " +
 				"settings only.\r\n\r\n" +
-				"Generators > Generate TELVARA Displayadapter Eeprom opens a window that joins several " +
+				"The Generators menu's third entry opens the EEPROM generator window that joins several " +
 				"xml-files into one eeprom image: add files with \"Add XML Source\", order them with the " +
 				"right mouse menu of the path column (add, replace, remove, up, down), then \"Generate File\" " +
 				"writes one 32-byte display block per file, in list order.\r\n\r\n" +
