@@ -136,8 +136,8 @@ namespace LantaLor
 		private void itemDown_Click (Object sender, EventArgs e) 
 		{
 
-			// test if last not has been chosen
-			if (mouseLocation.RowIndex < myXMLSourcesTable.Rows.Count - 1) 
+			// test if a row was chosen and the last not has been chosen
+			if (mouseLocation.RowIndex >= 0 && mouseLocation.RowIndex < myXMLSourcesTable.Rows.Count - 1) 
 			{
 				// create a new row
 				DataRow dummyRow = myXMLSourcesTable.NewRow();
@@ -164,8 +164,8 @@ namespace LantaLor
 		private void itemUp_Click (Object sender, EventArgs e) 
 		{
 			
-			// test if first not has been chosen
-			if (mouseLocation.RowIndex > 0) 
+			// test if a row was chosen and the first not has been chosen
+			if (mouseLocation.RowIndex > 0 && mouseLocation.RowIndex < myXMLSourcesTable.Rows.Count) 
 			{
 				// create a new row
 				DataRow dummyRow = myXMLSourcesTable.NewRow();
@@ -214,7 +214,9 @@ namespace LantaLor
 				openFileDialog.Filter = "xml files (*.xml)|*.xml|All files (*.*)|*.*";
 				openFileDialog.FilterIndex = 1 ;
 				openFileDialog.RestoreDirectory = true ;
-				if(openFileDialog.ShowDialog() == DialogResult.OK)
+				// only a row that exists can be replaced
+				if(mouseLocation.RowIndex >= 0 && mouseLocation.RowIndex < myXMLSourcesTable.Rows.Count &&
+				   openFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					// set the new path to the binary
 					myXMLSourcesTable.Rows[mouseLocation.RowIndex][mouseLocation.ColumnIndex] = openFileDialog.FileName;

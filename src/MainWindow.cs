@@ -1397,7 +1397,8 @@ namespace LantaLor
       eepromWin.Show();
     }
     /// <summary>
-    /// Strips non-digit characters from myTextbox in place. An empty box is left as it is.
+    /// Strips non-digit characters from myTextbox in place and sets a value above the field's range
+    /// to its largest value. An empty box is left as it is.
     /// </summary>
     private void deleteCharsFromTextBox(TextBox myTextbox)
     {
@@ -1416,6 +1417,14 @@ namespace LantaLor
             myTextbox.Text = myTextbox.Text.Remove(deleteCnt, 1);
             deleteCnt--;
           }
+        }
+        // A value above the field's range becomes its largest value, so the Parse calls never
+        // overflow: DisplayID, acbi and acb are bytes, the other boxes UInt16.
+        UInt16 maxValue = (myTextbox == TextBoxDisplayID || myTextbox == TextBoxACBI || myTextbox == TextBoxACB) ? byte.MaxValue : UInt16.MaxValue;
+        UInt16 value;
+        if (myTextbox.Text != string.Empty && (!UInt16.TryParse(myTextbox.Text, out value) || value > maxValue))
+        {
+          myTextbox.Text = maxValue.ToString();
         }
       }
     }
@@ -1465,9 +1474,8 @@ namespace LantaLor
       mySettingsDataHandler.settingsData.Length = 44;
       if (TextBoxDisplayID.Text != string.Empty)
       {
-        // Empty boxes become 0. Non-empty text holds only digits because of
-        // deleteCharsFromTextBox, yet byte.Parse still throws OverflowException above 255. The
-        // UInt16 fields below throw above 65535.
+        // Empty boxes become 0. Non-empty text holds only digits within the field's range because
+        // of deleteCharsFromTextBox, so byte.Parse and the UInt16.Parse calls below cannot overflow.
         mySettingsDataHandler.settingsData.DisplayID = byte.Parse(TextBoxDisplayID.Text);
       }
       else
@@ -1712,8 +1720,9 @@ namespace LantaLor
         {
           // The character just left of the caret is taken as the one the user typed last. That way
           // typing a second letter replaces the first and the box holds at most one letter.
-          // Setting Text here re-enters this handler with a one-character string.
-          string tempString = TextBoxBacklightEnableGPIO.Text.Substring(TextBoxBacklightEnableGPIO.SelectionStart - 1, 1);
+          // Setting Text here re-enters this handler with a one-character string. Text set by code
+          // leaves the caret at the start, so then the first character is taken.
+          string tempString = TextBoxBacklightEnableGPIO.Text.Substring(Math.Max(TextBoxBacklightEnableGPIO.SelectionStart - 1, 0), 1);
           TextBoxBacklightEnableGPIO.Text = tempString;
         }
         if (TextBoxBacklightEnableGPIO.Text != string.Empty)
@@ -1785,8 +1794,8 @@ namespace LantaLor
     }
     /// <summary>
     /// Every close writes the current control values to ControlContent.xml, which the constructor
-    /// reads back at next start. The write is unconditional, so an exception while parsing or
-    /// writing here interrupts closing.
+    /// reads back at next start. The write is unconditional, so an exception while writing here
+    /// interrupts closing.
     /// </summary>
     private void MainWindow_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {

@@ -58,12 +58,19 @@ namespace LantaLor.Tests
             Private.Field<TextBox>(first, "TextBoxXRes").Text = "8a0-0 ";
             Private.Field<CheckBox>(first, "checkBoxDIR_GPIOC").Checked = true;
             Private.Field<TextBox>(first, "textBoxComment").Text = "kept";
+            // Values above a field's range become its largest value, so closing can parse them.
+            Private.Field<TextBox>(first, "TextBoxYRes").Text = "70000";
+            Private.Field<TextBox>(first, "TextBoxACB").Text = "300";
             Assert.Equal("800", Private.Field<TextBox>(first, "TextBoxXRes").Text);
+            Assert.Equal("65535", Private.Field<TextBox>(first, "TextBoxYRes").Text);
+            Assert.Equal("255", Private.Field<TextBox>(first, "TextBoxACB").Text);
             first.Close();
 
             Assert.True(File.Exists("ControlContent.xml"));
             MainWindow second = new MainWindow();
             Assert.Equal("800", Private.Field<TextBox>(second, "TextBoxXRes").Text);
+            Assert.Equal("65535", Private.Field<TextBox>(second, "TextBoxYRes").Text);
+            Assert.Equal("255", Private.Field<TextBox>(second, "TextBoxACB").Text);
             Assert.True(Private.Field<CheckBox>(second, "checkBoxDIR_GPIOC").Checked);
             Assert.Equal("kept", Private.Field<TextBox>(second, "textBoxComment").Text);
             Assert.EndsWith(" v1.5.0.0", second.Text);
