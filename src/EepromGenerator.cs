@@ -85,10 +85,10 @@ namespace LantaLor
 			myXMLSourcesTable.TableNewRow += new DataTableNewRowEventHandler (CheckRowID);
 
 			// Set DataGrid fixed and not changeable column widths
-			dataGridViewTable.Columns["#"].Width = ((30));
+			dataGridViewTable.Columns["#"].Width = 30;
 			// 30 plus 615 is 645 pixels, less than the 689-pixel grid, which leaves room for the
 			// row header.
-			dataGridViewTable.Columns["Path to xml-file"].Width = ((615));
+			dataGridViewTable.Columns["Path to xml-file"].Width = 615;
 			dataGridViewTable.Columns["#"].Resizable = DataGridViewTriState.False;
 			dataGridViewTable.Columns["Path to xml-file"].Resizable = DataGridViewTriState.False;
 
