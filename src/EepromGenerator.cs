@@ -242,7 +242,7 @@ namespace LantaLor
 		}
 
 		// get the mouse position
-		private void dataGridViewTable_MouseHover(System.Object sender, System.Windows.Forms.DataGridViewCellEventArgs location)
+		private void dataGridViewTable_CellMouseEnter(System.Object sender, System.Windows.Forms.DataGridViewCellEventArgs location)
 		{
 			// This is updated on CellMouseEnter, not on click, so the menu actions use the last
 			// cell the pointer entered. Until then it is (0,0), the first row.
@@ -414,7 +414,7 @@ namespace LantaLor
 			this.dataGridViewTable.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.dataGridViewTable.Size = new System.Drawing.Size(689, 431);
 			this.dataGridViewTable.TabIndex = 2;
-			this.dataGridViewTable.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTable_MouseHover);
+			this.dataGridViewTable.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTable_CellMouseEnter);
 			// 
 			// EepromGenerator
 			// 
